@@ -11,9 +11,9 @@ namespace ConsoleApplication1
 	/// </summary>
 	public class ProgramTests
 	{
-		// Starts Program.dll through dotnet, answers its eleven questions one a line and returns
-		// what it printed. The closing ReadKey throws on piped input, after all is printed.
-		static string Run(string answers)
+		// Starts Program.dll through dotnet, answers its eleven questions one a line and checks
+		// that it printed each value. The closing ReadKey throws on piped input, after all is printed.
+		static void AssertPrints(string answers, params string[] values)
 		{
 			var start = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Program.dll") + "\"");
 			start.RedirectStandardInput = true;
@@ -27,19 +27,17 @@ namespace ConsoleApplication1
 				process.BeginErrorReadLine();
 				string output = process.StandardOutput.ReadToEnd();
 				process.WaitForExit();
-				return output;
+				foreach (string value in values)
+				{
+					Assert.Contains(value, output);
+				}
 			}
 		}
 
 		[Fact]
 		public void PrintsDetonationParametersOfRdx()
 		{
-			string output = Run("1.82|3|6|6|6|||6|1.1|12|3600");
-			Assert.Contains("Введите теплоту ообразования ВВ, кДж/кг: ", output);
-			foreach (string value in new[] { "M=222.00 ", "n=3.00\n", "Ч=6.65\n", "Dmax=8537.68 ", "D=5591.13 ", "n=2.56\n", "Pd=9669.34 ", "Td=1736.57 ", "Qv=2605.21 " })
-			{
-				Assert.Contains(value, output);
-			}
+			AssertPrints("1.82|3|6|6|6|||6|1.1|12|3600", "Введите теплоту ообразования ВВ, кДж/кг: ", "M=222.00 ", "n=3.00\n", "Ч=6.65\n", "Dmax=8537.68 ", "D=5591.13 ", "n=2.56\n", "Pd=9669.34 ", "Td=1736.57 ", "Qv=2605.21 ");
 		}
 
 		[Theory]
@@ -48,11 +46,7 @@ namespace ConsoleApplication1
 		[InlineData("1.5|0|0|1|0|0|3|4|1.2|10|800", "M=71.00 ", "Ч=2.33\n", "Dmax=6488.91 ")]
 		public void EachBranchGivesItsValues(string answers, params string[] values)
 		{
-			string output = Run(answers);
-			foreach (string value in values)
-			{
-				Assert.Contains(value, output);
-			}
+			AssertPrints(answers, values);
 		}
 	}
 }
