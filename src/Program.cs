@@ -12,6 +12,8 @@ namespace ConsoleApplication1
 		{
 			//параметры
 			string a = "";
+			double v = 0.0;//прочитанное число
+			int i = 0;//прочитанное целое число
 			double rho_monocrystalla = 1.82;//плотность монокристалла, г/см3
 			int C = 3;//количество атомов углерода
 			int H = 6;//количество атомов водорода
@@ -30,49 +32,49 @@ namespace ConsoleApplication1
 			System.Console.Clear();
 			System.Console.Write("Введите плотность монокристалла, г/см3: ");
 			a = System.Console.ReadLine();
-			// A blank or unparsable entry makes TryParse write zero, not the default above. The
+			// A blank or unparsable entry leaves the default above in place. The
 			// same holds for every prompt below.
-			double.TryParse(a, out rho_monocrystalla);
+			if (double.TryParse(a, out v)) rho_monocrystalla = v;
 
 			System.Console.Write("Введите количество атомов углерода C: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out C);
+			if (int.TryParse(a, out i)) C = i;
 
 			System.Console.Write("Введите количество атомов водорода H: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out H);
+			if (int.TryParse(a, out i)) H = i;
 
 			System.Console.Write("Введите количество атомов азота N: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out N);
+			if (int.TryParse(a, out i)) N = i;
 
 			System.Console.Write("Введите количество атомов кислорода O: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out O);
+			if (int.TryParse(a, out i)) O = i;
 
 			System.Console.Write("Введите количество атомов хлора Cl: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out Cl);
+			if (int.TryParse(a, out i)) Cl = i;
 
 			System.Console.Write("Введите количество атомов фтора F: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out F);
+			if (int.TryParse(a, out i)) F = i;
 
 			System.Console.Write("Введите критический диаметр ВВ, мм: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out d_krit);
+			if (int.TryParse(a, out i)) d_krit = i;
 
 			System.Console.Write("Введите плотность патронирования ВВ, г/см3: ");
 			a = System.Console.ReadLine();
-			double.TryParse(a, out rho_B);
+			if (double.TryParse(a, out v)) rho_B = v;
 
 			System.Console.Write("Введите диаметр заряда ВВ, мм: ");
 			a = System.Console.ReadLine();
-			int.TryParse(a, out d_B);
+			if (int.TryParse(a, out i)) d_B = i;
 
 			System.Console.Write("Введите теплоту ообразования ВВ, кДж/кг: ");
 			a = System.Console.ReadLine();
-			double.TryParse(a, out Q_B);
+			if (double.TryParse(a, out v)) Q_B = v;
 
 			//расчет детонационных параметров
 			M = 12.0*C + H + 14.0*N + 16.0*O + 35.5*Cl + 19.0*F;

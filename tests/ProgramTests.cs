@@ -44,6 +44,7 @@ namespace ConsoleApplication1
 		[InlineData("1.65|7|5|3|6|0|0|8|1.0|30|-250", "Dmax=8150.83 ", "D=5367.08 ")]
 		[InlineData("1.7|2|4|2|4|1|0|5|1.5|20|1500", "M=155.50 ", "Ч=6.16\n", "Dmax=8325.66 ")]
 		[InlineData("1.5|0|0|1|0|0|3|4|1.2|10|800", "M=71.00 ", "Ч=2.33\n", "Dmax=6488.91 ")]
+		[InlineData("||||||||||", "M=222.00 ", "Dmax=8537.68 ", "D=5591.13 ", "Td=1736.57 ")]
 		public void EachBranchGivesItsValues(string answers, params string[] values)
 		{
 			AssertPrints(answers, values);
