@@ -124,7 +124,7 @@ namespace ConsoleApplication1
 			alfa = 24.94856*(C + H + N + O + Cl + F);
 			// Both beta and Td divide by terms that vanish when n = 1. That needs the denominator
 			// of n to stay positive.
-			beta = 6.0/(Math.Pow((double)n-1.0,2.0)*Math.Pow((double)n+1.0,2.0)) + 1.0;
+			beta = 6.0/(Math.Pow(n-1.0,2.0)*Math.Pow(n+1.0,2.0)) + 1.0;
 			Td = Pd*n*M/(1000.0*(n*n - 1.0)*alfa*1000.0*rho_B*beta) + 298.0;
 			Qv = Math.Pow(D/3.464, 2)/1000.0;
 
