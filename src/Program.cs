@@ -100,7 +100,7 @@ namespace ConsoleApplication1
 				// With the defaults, k1 = 6−6−3 = −3, so n_idea = (3+6+2+3)/(6+1) = 2.
 				n_idea = ((double)C + (double)H + 2.0 - k1 - Cl - F)/(N + 1.0);
 			}
-			// This is the same rational fit in density that line 111 applies to rho_B. Here it
+			// This is the same rational fit in density that n applies below to rho_B. Here it
 			// uses the crystal density.
 			k2 = (1.3472202 + 0.48711078*rho_monocrystalla)/(1.0 - 0.39016678*rho_monocrystalla + 0.13704069*rho_monocrystalla*rho_monocrystalla);
 			Ch = Math.Pow(rho_monocrystalla, k2)*Math.Pow(k0*n_idea, 1.0/k2);
